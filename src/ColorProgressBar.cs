@@ -55,10 +55,11 @@ namespace UniExpControls
                 // whenever its colour differs from the one needed next.
                 if (this.brush == null || this.brush.Color != this.BackColor)
                 {
+                    this.brush?.Dispose();
                     this.brush = new SolidBrush(this.BackColor);
                 }
                
-                back = e.ClipRectangle;
+                back = this.ClientRectangle;
                 back.Width = back.Width - 2;
                 back.Height = back.Height - 2; 
                 if(IfBottomToUp==false)
@@ -73,13 +74,14 @@ namespace UniExpControls
                
                 if (this.brush == null || this.brush.Color != this.ForeColor)
                 {
+                    this.brush?.Dispose();
                     this.brush = new SolidBrush(this.ForeColor);
                 }
               
-                barr = e.ClipRectangle;
-                // Fill height is the inner height scaled by Value/Maximum and truncated: height
-                // 23, Value 50, Maximum 100 gives 21*0.5 = 10.5, drawn as 10.
-                barr.Height = (int)((barr.Height - 2) * ((double)this.Value / (double)this.Maximum));
+                barr = this.ClientRectangle;
+                // Fill height is the inner height scaled by (Value-Minimum)/(Maximum-Minimum) and
+                // truncated: height 23, Value 50, Maximum 100 gives 21*0.5 = 10.5, drawn as 10.
+                barr.Height = (int)((barr.Height - 2) * ((double)(this.Value - this.Minimum) / (double)(this.Maximum - this.Minimum)));
                 barr.Width = barr.Width - 4;
                 if (IfBottomToUp == false)
                 {
@@ -89,22 +91,23 @@ namespace UniExpControls
                 {
                     // Bottom-up fill is anchored to the lower edge, leaving a 1-pixel margin below
                     // it.
-                    e.Graphics.FillRectangle(this.brush, 2, e.ClipRectangle.Height - barr.Height - 1, barr.Width, barr.Height);
+                    e.Graphics.FillRectangle(this.brush, 2, this.ClientRectangle.Height - barr.Height - 1, barr.Width, barr.Height);
                 }
             }
             else        //横绘制
             {
                 if (ProgressBarRenderer.IsSupported)
                 {
-                    ProgressBarRenderer.DrawHorizontalBar(e.Graphics, e.ClipRectangle);
+                    ProgressBarRenderer.DrawHorizontalBar(e.Graphics, rec);
                 }
 
                 if (this.brush == null || this.brush.Color != this.BackColor)
                 {
+                    this.brush?.Dispose();
                     this.brush = new SolidBrush(this.BackColor);
                 }
 
-                back = e.ClipRectangle;
+                back = this.ClientRectangle;
                 back.Width = back.Width - 2;
                 back.Height = back.Height - 2;
                 if (this.RightToLeft == RightToLeft.No)
@@ -118,13 +121,14 @@ namespace UniExpControls
 
                 if (this.brush == null || this.brush.Color != this.ForeColor)
                 {
+                    this.brush?.Dispose();
                     this.brush = new SolidBrush(this.ForeColor);
                 }
           
-                barr = e.ClipRectangle;
+                barr = this.ClientRectangle;
                 // Same scaling on width: width 100, Value 30, Maximum 100 gives 98*0.3 = 29.4,
                 // drawn as 29.
-                barr.Width = (int)((barr.Width - 2) * ((double)this.Value / (double)this.Maximum));
+                barr.Width = (int)((barr.Width - 2) * ((double)(this.Value - this.Minimum) / (double)(this.Maximum - this.Minimum)));
                 barr.Height = barr.Height - 4;
                 if (this.RightToLeft == RightToLeft.No)
                 {
@@ -133,7 +137,7 @@ namespace UniExpControls
                 else
                 {
                     // Right-to-left fill starts at the right edge so the bar grows leftwards.
-                    e.Graphics.FillRectangle(this.brush, e.ClipRectangle.Width - barr.Width - 1, 2, barr.Width, barr.Height);
+                    e.Graphics.FillRectangle(this.brush, this.ClientRectangle.Width - barr.Width - 1, 2, barr.Width, barr.Height);
                 }
             }
         }

@@ -28,11 +28,22 @@ public class ControlTests
         Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(29, 10).ToArgb());
         Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(30, 10).ToArgb());
 
+        // Repainting only the left half, as when a window uncovers it, keeps the same fill.
+        bar.DrawToBitmap(bmp, new Rectangle(0, 0, 50, 23));
+        Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(29, 10).ToArgb());
+
         bar.RightToLeft = RightToLeft.Yes;
         bmp = Draw(bar);
         Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(98, 10).ToArgb());
         Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(70, 10).ToArgb());
         Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(69, 10).ToArgb());
+
+        // Value 60 is half of 20..100, so half the bar fills.
+        bar.Minimum = 20;
+        bar.Value = 60;
+        bmp = Draw(bar);
+        Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(50, 10).ToArgb());
+        Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(49, 10).ToArgb());
     }
 
     [Fact]
