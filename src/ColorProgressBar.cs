@@ -41,8 +41,8 @@ namespace UniExpControls
             NumTxt.Text=this.Value.ToString();
 
             Rectangle rec = new Rectangle(this.ClientRectangle.Location, new Size(this.Width, this.Height));
-            Rectangle back = default(Rectangle);
-            Rectangle barr = default(Rectangle);
+            Rectangle back;
+            Rectangle barr;
 
             if (IfVertical)     //如果是竖绘制
             {
