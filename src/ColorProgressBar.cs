@@ -81,7 +81,7 @@ namespace UniExpControls
                 barr = this.ClientRectangle;
                 // Fill height is the inner height scaled by (Value-Minimum)/(Maximum-Minimum) and
                 // truncated: height 23, Value 50, Maximum 100 gives 21*0.5 = 10.5, drawn as 10.
-                barr.Height = (int)((barr.Height - 2) * ((double)(this.Value - this.Minimum) / (double)(this.Maximum - this.Minimum)));
+                barr.Height = (int)((barr.Height - 2) * ((double)(this.Value - this.Minimum) / (this.Maximum - this.Minimum)));
                 barr.Width = barr.Width - 4;
                 if (IfBottomToUp == false)
                 {
@@ -128,7 +128,7 @@ namespace UniExpControls
                 barr = this.ClientRectangle;
                 // Same scaling on width: width 100, Value 30, Maximum 100 gives 98*0.3 = 29.4,
                 // drawn as 29.
-                barr.Width = (int)((barr.Width - 2) * ((double)(this.Value - this.Minimum) / (double)(this.Maximum - this.Minimum)));
+                barr.Width = (int)((barr.Width - 2) * ((double)(this.Value - this.Minimum) / (this.Maximum - this.Minimum)));
                 barr.Height = barr.Height - 4;
                 if (this.RightToLeft == RightToLeft.No)
                 {
